@@ -9,14 +9,14 @@ public class menu_tests
     [Fact]
     public void menu_buttons_load_their_build_indices()
     {
-        Main_sch menu = new GameObject().AddComponent<Main_sch>();
-        menu.single();
+        start.load(0);
+        start.click("single");
         Assert.Equal(4, Application.loadedLevel);
-        menu.multi();
+        start.click("multi");
         Assert.Equal(1, Application.loadedLevel);
-        menu.manuel_multi();
+        start.click("manuel_multi");
         Assert.Equal(3, Application.loadedLevel);
-        menu.main_men();
+        start.click("main_men");
         Assert.Equal(0, Application.loadedLevel);
     }
 }
