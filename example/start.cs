@@ -2,7 +2,9 @@
 // level's objects with their fields set, calls Start, and turns each typed line into a button click.
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.Networking;
 using UnityEngine.UI;
 
 public static class start
@@ -27,15 +29,23 @@ public static class start
         }
     }
 
-    // Build index 0 is the menu; 4 (single) and 3 (manuel_multi) hold the story screen too.
-    // Every level has a Main_sch for its menu buttons.
+    // Build index 0 is the menu; 4 (single), 3 (manuel_multi) and 1 (multi) hold the story screen
+    // too, and 1 runs a host, whose screen it is, with two spawned players. Every level has a
+    // Main_sch for its menu buttons.
     public static void load(int level)
     {
         Application.LoadLevel(level);
+        NetworkServer.active = NetworkClient.active = level == 1;
         new GameObject("menu").AddComponent<Main_sch>();
-        if (level == 4 || level == 3)
+        if (level != 0)
         {
-            story();
+            click_event_maneger screen = story();
+            if (level == 1)
+            {
+                // Another client's copy first, so that typed clicks pass its disabled dummy.
+                spawn(screen, false);
+                spawn(screen, true);
+            }
         }
         foreach (GameObject obj in GameObject.FindObjectsOfType<GameObject>())
         {
@@ -56,6 +66,20 @@ public static class start
         // Blank placeholders named by their index: cart values reach 58.
         screen.card = Enumerable.Range(0, 59).Select(i => new Sprite { name = i.ToString() }).ToArray();
         return screen;
+    }
+
+    // The local player is not the server's copy: its card picks travel to the host as commands.
+    static void spawn(click_event_maneger screen, bool local)
+    {
+        GameObject obj = new GameObject("player");
+        obj.AddComponent<NetworkIdentity>().isLocalPlayer = local;
+        obj.AddComponent<player>().ekran = screen;
+        dummy buttons = obj.AddComponent<dummy>();
+        buttons.can2 = screen;
+        PlayerSetup setup = obj.AddComponent<PlayerSetup>();
+        // As Unity sets a [SerializeField] field.
+        typeof(PlayerSetup).GetField("componenToDisable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(setup, new Behaviour[] { buttons });
+        NetworkServer.Spawn(obj);
     }
 
     // "type <text>" fills the field that chg_sh() reads; any other line names a public method,

@@ -2,7 +2,7 @@ using Xunit;
 
 public class story_tests
 {
-    static void shows(string story, string cards)
+    internal static void shows(string story, string cards)
     {
         Assert.Contains("\n  " + story + "\n  cards " + cards + "\n", start.screen());
     }
