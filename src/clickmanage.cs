@@ -22,10 +22,9 @@ public class click_event_maneger : MonoBehaviour
     public sahne[] all;
     public Sprite[] card;
     /// <summary>
-    /// Starts at 1 so the first chg_sh(1) call in Start, which runs the else branch, moves to
-    /// all[1].des1 rather than staying on scene 1.
+    /// Starts at 0 so the first chg_sh(1) call in Start takes the cur == 0 branch and shows scene 1.
     /// </summary>
-    int cur = 1;
+    int cur = 0;
     public Image c1,c2,c3;
     Text mv,chg,state_story;
 
@@ -37,8 +36,7 @@ public class click_event_maneger : MonoBehaviour
         state_story = GameObject.FindGameObjectWithTag("story").GetComponent<Text>();
 
 
-        // Sized 30, so valid scene indices are 0..29; a des value of 49, as in scene 17, throws
-        // IndexOutOfRangeException when that card is picked.
+        // Sized 30, so valid scene indices are 0..29.
         all = new sahne[30];
         all[1].story = "Çocukken ne olmak istediğimi sormuşlardı.";
         all[1].cart1 = 1;
@@ -47,9 +45,7 @@ public class click_event_maneger : MonoBehaviour
         all[1].des1 = 2;
         all[1].des2 = 8;
 
-        // Assigned before the scene 2 block and then overwritten by the later des3 line, so it has
-        // no effect.
-        all[2].des3 = 1;
+        all[1].des3 = 1;
         all[2].story = "Astronot olmak istedigin için geziyle NASA denen bir yere gittin.";
         all[2].cart1 = 2;
         all[2].cart2 = 3;
@@ -176,9 +172,9 @@ public class click_event_maneger : MonoBehaviour
         all[17].cart1 = 43;
         all[17].cart2 = 44;
         all[17].cart3 = 45;
-        all[17].des1 = 49;
-        all[17].des2 = 49;
-        all[17].des3 = 49;
+        all[17].des1 = 21;
+        all[17].des2 = 21;
+        all[17].des3 = 21;
 
         all[18].story = "Yerin yurdun neresi senin kahraman ?";
         all[18].cart1 = 24;
@@ -277,7 +273,7 @@ public class click_event_maneger : MonoBehaviour
         all[29].des3 = 1;
 
 
-        // Since cur starts at 1, this shows scene all[1].des1 (scene 2), not scene 1.
+        // Since cur starts at 0, this shows scene 1.
         chg_sh(1);
 
 	}

@@ -51,7 +51,7 @@ public class network_tests
     {
         start.load(1);
         Assert.Contains("player " + local().netId + " sent signal 2", logged("click2"));
-        story_tests.shows("İlk durak neresi kaptan ?", "7 8 0");
+        story_tests.shows("Yiğidim özel gücün ne ?", "16 17 18");
     }
 
     [Fact]
@@ -60,21 +60,21 @@ public class network_tests
         start.load(1);
         NetworkServer.active = false;
         Assert.Contains("Command Cmdrespond called on client.", logged("click1"));
-        story_tests.shows("Astronot olmak istedigin için geziyle NASA denen bir yere gittin.", "2 3 4");
+        story_tests.shows("Çocukken ne olmak istediğimi sormuşlardı.", "1 46 47");
         // The server's copy runs it directly, not through the server's routing.
         local().isServer = true;
         start.click("click1");
-        story_tests.shows("Bir şekilde başardın şimdi ?", "5 6 0");
+        story_tests.shows("Astronot olmak istedigin için geziyle NASA denen bir yere gittin.", "2 3 4");
         NetworkClient.active = false;
         Assert.Contains("warning", logged("click3"));
-        story_tests.shows("Bir şekilde başardın şimdi ?", "5 6 0");
+        story_tests.shows("Astronot olmak istedigin için geziyle NASA denen bir yere gittin.", "2 3 4");
     }
 
     [Fact]
     public void re_screen_moves_the_player_screen()
     {
         start.load(1);
-        start.click("re_screen 3");
+        start.click("re_screen 2");
         story_tests.shows("Yiğidim özel gücün ne ?", "16 17 18");
     }
 }

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class story_tests
@@ -12,13 +13,23 @@ public class story_tests
     {
         start.load(0);
         start.click("single");
+        shows("Çocukken ne olmak istediğimi sormuşlardı.", "1 46 47");
+        start.click("chg_sh 3");
+        shows("Çocukken ne olmak istediğimi sormuşlardı.", "1 46 47");
+        start.click("chg_sh 1");
         shows("Astronot olmak istedigin için geziyle NASA denen bir yere gittin.", "2 3 4");
         start.click("chg_sh 3");
         shows("Yiğidim özel gücün ne ?", "16 17 18");
         start.click("chg_sh 2");
         shows("Suyu şaraba çeviriyorsunda ne sanki.", "22 23 0");
+        start.click("chg_sh 2");
+        start.click("chg_sh 2");
         start.click("chg_sh 1");
-        shows("Köpek öldüren kralı oldun helal be.", "30 31 0");
+        shows("Bu emirlere uymayanları ne yapalım en yüce olan ?.", "43 44 45");
+        sahne scene17 = GameObject.FindObjectsOfType<click_event_maneger>()[0].all[17];
+        Assert.Equal(new[] { 21, 21, 21 }, new[] { scene17.des1, scene17.des2, scene17.des3 });
+        start.click("chg_sh 1");
+        shows(" ...", "49 49 49");
     }
 
     [Fact]
@@ -26,13 +37,13 @@ public class story_tests
     {
         start.load(4);
         start.click("next_1");
-        Assert.EndsWith("sonraki sahne => 3", start.screen());
+        Assert.EndsWith("sonraki sahne => 2", start.screen());
         start.click("next_2");
-        Assert.EndsWith("sonraki sahne => 6", start.screen());
-        start.click("next_3");
         Assert.EndsWith("sonraki sahne => 8", start.screen());
+        start.click("next_3");
+        Assert.EndsWith("sonraki sahne => 1", start.screen());
         start.click("chg_sh 1");
-        shows("Bir şekilde başardın şimdi ?", "5 6 0");
+        shows("Astronot olmak istedigin için geziyle NASA denen bir yere gittin.", "2 3 4");
     }
 
     [Fact]
