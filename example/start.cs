@@ -93,14 +93,15 @@ public static class start
             return;
         }
         object[] args = words.Length > 1 ? new object[] { int.Parse(words[1]) } : new object[0];
+        Type[] types = Type.GetTypeArray(args);
         int level = Application.loadedLevel;
-        Behaviour target = GameObject.FindObjectsOfType<Behaviour>().FirstOrDefault(b => b.enabled && b.GetType().GetMethod(words[0], Type.GetTypeArray(args)) != null);
+        Behaviour target = GameObject.FindObjectsOfType<Behaviour>().FirstOrDefault(b => b.enabled && b.GetType().GetMethod(words[0], types) != null);
         if (target == null)
         {
             Console.WriteLine("no button " + line);
             return;
         }
-        target.GetType().GetMethod(words[0], Type.GetTypeArray(args)).Invoke(target, args);
+        target.GetType().GetMethod(words[0], types).Invoke(target, args);
         if (Application.loadedLevel != level)
         {
             load(Application.loadedLevel);
