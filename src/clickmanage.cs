@@ -299,15 +299,14 @@ public class click_event_maneger : MonoBehaviour
     }
 
     /// <summary>
-    /// Reads the scene number typed into the chg text. TryParse writes 0 on failure, and 0 then
-    /// falls back to scene 1. Numbers above 29 or below 0 are not range-checked and throw on the
-    /// array access.
+    /// Reads the scene number typed into the chg text. TryParse writes 0 on failure, and 0, like a
+    /// number outside 1..29, then falls back to scene 1.
     /// </summary>
     public void chg_sh()
     {
         string text = chg.text;
         Int32.TryParse(text,out cur);
-        if (cur == 0) 
+        if (cur <= 0 || cur >= all.Length) 
         {
             cur = 1;
         }

@@ -56,5 +56,15 @@ public class story_tests
         start.click("type abc");
         start.click("chg_sh");
         shows("Çocukken ne olmak istediğimi sormuşlardı.", "1 46 47");
+        start.click("type 17");
+        start.click("chg_sh");
+        start.click("type 50");
+        start.click("chg_sh");
+        shows("Çocukken ne olmak istediğimi sormuşlardı.", "1 46 47");
+        start.click("chg_sh 1");
+        shows("Astronot olmak istedigin için geziyle NASA denen bir yere gittin.", "2 3 4");
+        start.click("type -3");
+        start.click("chg_sh");
+        shows("Çocukken ne olmak istediğimi sormuşlardı.", "1 46 47");
     }
 }
