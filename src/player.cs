@@ -8,9 +8,9 @@ public class player : NetworkBehaviour
     /// <summary>
     /// The argument is passed to chg_sh as a button number 1..3, not as a scene index.
     /// </summary>
-    public void re_screen(int cur)
+    public void re_screen(int butt)
     {
-        ekran.chg_sh(cur);
+        ekran.chg_sh(butt);
     }
 
 
