@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.Networking;
 
@@ -51,8 +50,6 @@ public class dummy : NetworkBehaviour
     [Command]
     public void Cmdrespond(string id,int but)
     {
-        int num;
-        Int32.TryParse(id, out num);
         Debug.Log("player " + id+" sent signal "+ but);
         // Runs on the host only and moves the host's story scene; clients' screens are not updated
         // here.
