@@ -66,7 +66,7 @@ public class dummy : NetworkBehaviour
     static dummy()
     {
         kCmdCmdrespond = -873188947;
-        NetworkBehaviour.RegisterCommandDelegate(typeof(dummy), kCmdCmdrespond, new NetworkBehaviour.CmdDelegate(InvokeCmdCmdrespond));
+        NetworkBehaviour.RegisterCommandDelegate(typeof(dummy), kCmdCmdrespond, InvokeCmdCmdrespond);
         NetworkCRC.RegisterBehaviour("dummy", 0);
     }
 
