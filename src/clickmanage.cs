@@ -304,8 +304,7 @@ public class click_event_maneger : MonoBehaviour
     /// </summary>
     public void chg_sh()
     {
-        string text = chg.text;
-        Int32.TryParse(text,out cur);
+        Int32.TryParse(chg.text,out cur);
         if (cur <= 0 || cur >= all.Length) 
         {
             cur = 1;
